@@ -71,7 +71,6 @@ namespace PocketBrainfuck
 
             tbSrc.Font = tf;
 
-            tf.Dispose();
         }
 
         // Makes the font smaller
@@ -83,7 +82,6 @@ namespace PocketBrainfuck
 
             tbSrc.Font = tf;
 
-            tf.Dispose();
 
         }
 
@@ -152,10 +150,10 @@ namespace PocketBrainfuck
 						t.Set((byte)tbIn.Text[0]);
 						tbIn.Text = tbIn.Text.Remove(0,1);
 					}
-					else
+					else if (menuItem29.Checked)
 						t.Set(0);
 					if (debugging)
-						label1.Text = ". | Val:" + t.Get() + " |Ptr:" + t.head;
+						label1.Text = ", | Val:" + t.Get() + " |Ptr:" + t.head;
 					break;
 				case '[':	// if the byte at the pointer is zero, then instead of moving the instruction pointer forward to the next command, jump it forward to the command after the matching ] command.
 					if (t.Get() == 0)
@@ -672,6 +670,14 @@ namespace PocketBrainfuck
 		}
 
 		/// <summary>
+		/// Toggles whether ',' stores 0 once the input is used up.
+		/// </summary>
+		private void menuItem29_Click(object sender, System.EventArgs e)
+		{
+			menuItem29.Checked = !menuItem29.Checked;
+		}
+
+		/// <summary>
 		/// Toggles optimization.
 		/// </summary>
 		private void menuItemOptimize_Click(object sender, System.EventArgs e)
@@ -975,6 +981,7 @@ namespace PocketBrainfuck
             // 
             this.menuItem29.Checked = true;
             this.menuItem29.Text = "Insert EOF at the end";
+            this.menuItem29.Click += new System.EventHandler(this.menuItem29_Click);
             // 
             // Form1
             // 
