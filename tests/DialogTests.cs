@@ -12,8 +12,7 @@ namespace PocketBrainfuck.Tests
 	{
 		static Form1 Debugging(string source)
 		{
-			Form1 form = new Form1();
-			Ui.Box(form, "tbSrc").Text = source;
+			Form1 form = Ui.WithSource(source);
 			Ui.Click(form, "Debug", "Start debugging");
 			return form;
 		}

@@ -11,13 +11,6 @@ namespace PocketBrainfuck.Tests
 	/// </summary>
 	public class FormTests
 	{
-		static Form1 WithSource(string source)
-		{
-			Form1 form = new Form1();
-			Ui.Box(form, "tbSrc").Text = source;
-			return form;
-		}
-
 		[Fact]
 		public void StartShowsTheBoxesAndReady()
 		{
@@ -29,7 +22,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void RunPrintsTheOutputAndIgnoresComments()
 		{
-			Form1 form = WithSource("prints A\r\n++++++++[>++++++++<-]>+.");
+			Form1 form = Ui.WithSource("prints A\r\n++++++++[>++++++++<-]>+.");
 			Ui.Click(form, "Debug", "Run");
 			Assert.Equal("A", Ui.Box(form, "tbOut").Text);
 			Assert.Matches(@"^Program finished after \d+ steps\.$", Ui.Status(form));
@@ -38,7 +31,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void RunReadsTheInputOneCharacterAtATime()
 		{
-			Form1 form = WithSource(",.,+.");
+			Form1 form = Ui.WithSource(",.,+.");
 			Ui.Box(form, "tbIn").Text = "hi";
 			Ui.Click(form, "Debug", "Run");
 			Assert.Equal("hj", Ui.Box(form, "tbOut").Text);
@@ -48,7 +41,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void OptimizationGivesTheSameOutputInFewerSteps()
 		{
-			Form1 form = WithSource("++++++++[>++++++++<-]>+<>-+.");
+			Form1 form = Ui.WithSource("++++++++[>++++++++<-]>+<>-+.");
 			Ui.Click(form, "Debug", "Run");
 			string optimized = Ui.Status(form);
 			Ui.Click(form, "Options", "Optimization");
@@ -61,7 +54,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void InsertEofChoosesBetweenZeroAndTheKeptValue()
 		{
-			Form1 form = WithSource("+++,+.");
+			Form1 form = Ui.WithSource("+++,+.");
 			Ui.Box(form, "tbIn").Text = "";
 			Ui.Click(form, "Debug", "Run");
 			Assert.Equal("\u0001", Ui.Box(form, "tbOut").Text);
@@ -73,7 +66,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void DebuggingStepsAndStopsAndTerminates()
 		{
-			Form1 form = WithSource("+ then ,+");
+			Form1 form = Ui.WithSource("+ then ,+");
 			TextBox src = Ui.Box(form, "tbSrc");
 			Ui.Box(form, "tbIn").Text = "";
 			Ui.Click(form, "Debug", "Start debugging");
@@ -117,7 +110,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void NewEmptiesTheSourceWhenTheUserAgrees()
 		{
-			Form1 form = WithSource("+.");
+			Form1 form = Ui.WithSource("+.");
 			Ui.Answer(dialog => Ui.Press(dialog, "Yes"));
 			Ui.Click(form, "File", "New");
 			Assert.Equal("", Ui.Box(form, "tbSrc").Text);
@@ -127,7 +120,7 @@ namespace PocketBrainfuck.Tests
 		public void SaveWritesTheSourceAndOpenReadsItBack()
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bf");
-			Form1 form = WithSource("+[-].");
+			Form1 form = Ui.WithSource("+[-].");
 			Ui.Answer(dialog => { dialog.Controls.OfType<ComboBox>().Single(box => box.Text == "").Text = path; Ui.Press(dialog, "Save"); });
 			Ui.Click(form, "File", "Save");
 			Assert.Equal("+[-].", File.ReadAllText(path));
@@ -142,7 +135,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void ExitClosesTheWindowWhenTheUserAgrees()
 		{
-			Form1 form = WithSource("+.");
+			Form1 form = Ui.WithSource("+.");
 			form.Show();
 			Ui.Answer(dialog => Ui.Press(dialog, "Yes"));
 			Ui.Click(form, "File", "Exit");

@@ -35,8 +35,7 @@ namespace PocketBrainfuck.Tests
 		[Fact]
 		public void LoopsAreSkippedWholeAtZeroAndRepeatedWhenNested()
 		{
-			Form1 form = new Form1();
-			Ui.Box(form, "tbSrc").Text = "[[-]+.]++[>++[>+<-]<-]>>.";
+			Form1 form = Ui.WithSource("[[-]+.]++[>++[>+<-]<-]>>.");
 			Ui.Click(form, "Debug", "Run");
 			Assert.Equal("\u0004", Ui.Box(form, "tbOut").Text);
 		}

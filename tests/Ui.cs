@@ -1,12 +1,10 @@
-using System.Linq;
-using System.Windows.Forms;
-using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PocketBrainfuck.Tests
 {
 	using System;
+	using System.Linq;
+	using System.Windows.Forms;
 
 	/// <summary>
 	/// Drives a form as a user would: its menus, its boxes and the dialogs it opens.
@@ -22,6 +20,16 @@ namespace PocketBrainfuck.Tests
 			foreach (string text in path)
 				menu = menu.MenuItems.Cast<MenuItem>().Single(item => item.Text == text);
 			((MenuItem)menu).PerformClick();
+		}
+
+		/// <summary>
+		/// A new main window with the source box holding source.
+		/// </summary>
+		public static Form1 WithSource(string source)
+		{
+			Form1 form = new Form1();
+			Box(form, "tbSrc").Text = source;
+			return form;
 		}
 
 		public static TextBox Box(Form form, string name)
