@@ -43,11 +43,11 @@ namespace PocketBrainfuck.Tests
 		{
 			Form1 form = Ui.WithSource("++++++++[>++++++++<-]>+<>-+.");
 			Ui.Click(form, "Debug", "Run");
-			string optimized = Ui.Status(form);
+			string optimized = Ui.Box(form, "tbOut").Text + Ui.Status(form);
 			Ui.Click(form, "Options", "Optimization");
 			Ui.Click(form, "Debug", "Run");
 			Assert.Equal("A", Ui.Box(form, "tbOut").Text);
-			Assert.Equal("Program finished after 114 steps.", optimized);
+			Assert.Equal("AProgram finished after 114 steps.", optimized);
 			Assert.Equal("Program finished after 118 steps.", Ui.Status(form));
 		}
 
