@@ -109,8 +109,8 @@ namespace PocketBrainfuck
 		private bool Step()
 		{
 			// t is null until Run, and again after Stop; this is how a stopped program ends any
-			// stepping loop.
-			if (t == null)
+			// stepping loop. A source without commands leaves src empty, with nothing to run.
+			if (t == null || src.Length == 0)
 				return false;
 
 			// process the current instruction
@@ -282,8 +282,8 @@ namespace PocketBrainfuck
 			{
 				if (!debugging)
 				{
-					// Saved here too, because Terminate calls Stop, which writes oldSrc back into
-					// tbSrc.
+					// Saved here too, though Stop writes oldSrc back into tbSrc only while debugging
+					// shows the parsed view.
 					oldSrc = tbSrc.Text;
 
 					// Runs to the end without calling Stop; t stays set after the program
@@ -547,9 +547,14 @@ namespace PocketBrainfuck
 		{
 			debugging = false;
 
-			tbSrc.ReadOnly = false;
-			// Restores the text saved by Run, discarding the parsed view shown while debugging.
-			tbSrc.Text = oldSrc;
+			// Only debugging shows the parsed view, read-only; otherwise the box holds the user's
+			// own text, which stays.
+			if (tbSrc.ReadOnly)
+			{
+				tbSrc.ReadOnly = false;
+				// Restores the text saved by Run, discarding the parsed view shown while debugging.
+				tbSrc.Text = oldSrc;
+			}
 
 			menuItem17.Enabled = false;
 

@@ -69,6 +69,8 @@ namespace PocketBrainfuck.Tests
 			Form1 form = Ui.WithSource("+ then ,+");
 			TextBox src = Ui.Box(form, "tbSrc");
 			Ui.Box(form, "tbIn").Text = "";
+			Ui.Click(form, "Debug", "Terminate");
+			Assert.Equal("+ then ,+", src.Text);
 			Ui.Click(form, "Debug", "Start debugging");
 			Assert.Equal("+,+", src.Text);
 			Assert.True(src.ReadOnly);
@@ -88,6 +90,12 @@ namespace PocketBrainfuck.Tests
 			Ui.Click(form, "Debug", "Terminate");
 			Assert.Equal("+ then ,+", src.Text);
 			Assert.Equal("Program terminated after 2 steps.", Ui.Status(form));
+
+			src.Text = "no commands";
+			Ui.Click(form, "Debug", "Start debugging");
+			Ui.Click(form, "Step");
+			Assert.Equal("no commands", src.Text);
+			Assert.Equal("Program terminated after 0 steps.", Ui.Status(form));
 		}
 
 		[Fact]
