@@ -183,8 +183,7 @@ namespace PocketBrainfuck
 					else
 					{
 						if (debugging)
-							if (debugging)
-								label1.Text = "In loop | Val:" + t.Get() + " |Ptr:" + t.head;
+							label1.Text = "In loop | Val:" + t.Get() + " |Ptr:" + t.head;
 
 					}
 													
@@ -218,8 +217,7 @@ namespace PocketBrainfuck
 						
 					}
 					if (debugging)
-						if (debugging)
-							label1.Text = "] | Val:" + t.Get() + " |Ptr:" + t.head;
+						label1.Text = "] | Val:" + t.Get() + " |Ptr:" + t.head;
 
 					if (index < 0)
 						throw new RuntimeException("Mismatching [ and ]");
