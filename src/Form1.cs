@@ -465,7 +465,7 @@ namespace PocketBrainfuck
 			foreach(Control item in this.Controls)
 				if (item.Focused)
 					if (((TextBox)item).SelectedText	!=	"") 
-						SendMessage(((TextBox)item).Handle, EM_REPLACESEL, false,	"");
+						SendMessage(item.Handle, EM_REPLACESEL, false,	"");
 		}
 
 		// Copy selection.
@@ -500,7 +500,7 @@ namespace PocketBrainfuck
 				foreach(Control item in this.Controls)
 
 					if (item.Focused)						
-						SendMessage(((TextBox)item).Handle, EM_REPLACESEL, false, Convert.ToString(idat.GetData(DataFormats.Text)));
+						SendMessage(item.Handle, EM_REPLACESEL, false, Convert.ToString(idat.GetData(DataFormats.Text)));
 			}
 
 		}
@@ -583,8 +583,7 @@ namespace PocketBrainfuck
 			// count here is the parameter and hides the field that counts steps.
 			for(int i=0;i<count;i++)
 			{
-				bool success = Step();
-				if (!success)
+				if (!Step())
 					Stop();
 
 			}
